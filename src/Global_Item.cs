@@ -44,11 +44,11 @@ namespace Terraria
         }
         public void Save(BinaryWriter writer)
         {
-            // Load reads a string and a byte for every placeholder, so a placeholder without a
-            // name would make the two sides disagree.
-            if (item.type == Config.itemDefs.byName["Unloaded Item"].type && !string.IsNullOrEmpty(name))
+            // Load reads a string and a byte for every placeholder, so both are written for every
+            // placeholder, an empty name where it has none.
+            if (item.type == Config.itemDefs.byName["Unloaded Item"].type)
             {
-                writer.Write(name);
+                writer.Write(name ?? "");
                 writer.Write(item.prefix);
             }
         }

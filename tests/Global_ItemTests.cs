@@ -69,4 +69,13 @@ public class Global_ItemTests
         Assert.Equal(("Sword", 3, 30, 7, 5, 9), (item.name, item.type, item.maxStack, item.stack, item.prefix, item.customData[0]));
     }
 
+    [Fact]
+    public void NamelessPlaceholderRoundTrips()
+    {
+        placeholder.Save(new BinaryWriter(mem));
+        mem.WriteByte(42);
+        mem.Position = 0;
+        placeholder.Load(new BinaryReader(mem), 3);
+        Assert.Equal(42, mem.ReadByte());
+    }
 }
