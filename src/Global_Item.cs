@@ -39,7 +39,7 @@ namespace Terraria
         {
             this.name = name;
             this.prefix = prefix;
-            ((Codable)this.item).name = name;
+            this.item.name = name;
             this.item.prefix = prefix;
         }
         public void Save(BinaryWriter writer)
@@ -58,7 +58,7 @@ namespace Terraria
             {
                 name = reader.ReadString();
                 prefix = reader.ReadByte();
-                ((Codable)item).name = name;
+                item.name = name;
                 // The stack is captured here because SetDefaults below replaces it.
                 int count = item.stack;
                 item.maxStack = 1;
